@@ -1,0 +1,53 @@
+using UnityEngine;
+
+/// <summary>
+/// Once the score reaches scoreLimit or gameWon is set, gameEnd stays true for every later frame.
+/// </summary>
+public class gameOver : MonoBehaviour
+{
+    private int score;
+    private int scoreLimit;
+    public bool gameWon;
+    public bool gameEnd;
+    public GameObject ScoreboardText;
+    public int playS;
+
+    // Update is called once per frame
+    void Update()
+    {
+        score = GetComponent<hexRenderer>().score;
+        scoreLimit = GetComponent<scoreRenderer>().scoreLimit;
+        // Reaching the limit counts as a loss unless gameWon is already set. gameWon counts as a
+        // win whatever the score.
+        if (score >= scoreLimit && gameWon == false)
+        {
+            // LOST
+            this.gameEnd = true;
+            ScoreboardText.GetComponent<TextMesh>().text = "YOU LOST!";
+            Camera.main.GetComponent<cameraAnimator>().targetX = 7;
+            playSound();
+        }
+        else if (gameWon == true)
+        {
+            // WON
+            this.gameEnd = true;
+            ScoreboardText.GetComponent<TextMesh>().text = "YOU WON!";
+            Camera.main.GetComponent<cameraAnimator>().targetX = 7;
+            playSound();
+        }
+    }
+
+    /// <summary>
+    /// The end branches run every frame once the game is over. The playS latch lets the chime play
+    /// only the first time; levelLoad sets playS back to 0 on a restart.
+    /// </summary>
+    void playSound()
+    {
+        if (playS == 0)
+        {
+            soundController sc = this.gameObject.GetComponent<soundController>();
+            sc.gameOverSound();
+            playS = 1;
+        }
+    }
+}
