@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Requires gameOverShape and levelLoad on the same GameObject. Update looks both up every frame.
+/// Requires gameOverShape and levelLoadShape on the same GameObject. Update looks both up every frame.
 /// </summary>
 public class butonControllerShape : MonoBehaviour
 {
@@ -48,7 +48,7 @@ public class butonControllerShape : MonoBehaviour
         // frames.
         if (Input.GetButton("Cancel"))
         {
-            levelLoad ll = this.gameObject.GetComponent<levelLoad>();
+            levelLoadShape ll = this.gameObject.GetComponent<levelLoadShape>();
             ll.returnToMenu();
         }
     }
