@@ -115,6 +115,10 @@ public class hexRenderer : MonoBehaviour
 				yRender = yRender - verticalDistance;
 				x = 0;
 		}
+		// Seeded before the void count below, so the starting corner is always selected, whatever
+		// colour it was dealt, and never counted as void.
+		hexArray[0,0].GetComponent<ColorSetter>().selectedColor = 0;
+		hexArray[0,0].GetComponent<ColorSetter>().isSelected = true;	
 		// In challenge mode the cells beside both corners are rerolled without the last colour, so
 		// the start is never walled in there.
 		if (chalangeMode == true)
@@ -127,9 +131,6 @@ public class hexRenderer : MonoBehaviour
 		// region.
 		calculateNullHex();
 		}
-		// Runs last so the starting corner is always selected, whatever colour it was dealt.
-		hexArray[0,0].GetComponent<ColorSetter>().selectedColor = 0;
-		hexArray[0,0].GetComponent<ColorSetter>().isSelected = true;	
 						
 		}
 		
@@ -316,6 +317,9 @@ public class hexRenderer : MonoBehaviour
 	
 	hexArray[0,0].GetComponent<ColorSetter>().selectedColor = 0;
 	hexArray[0,0].GetComponent<ColorSetter>().isSelected = true;
+	
+	// The new colours hold new void cells, so the win test needs them counted again.
+	calculateNullHex();
 	}
 	
 	/// <summary>

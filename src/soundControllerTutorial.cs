@@ -24,8 +24,8 @@ public class soundControllerTutorial : MonoBehaviour {
 	/// </summary>
 	public void playSound(){
 		if(soundEffects == 1){
+				score = this.GetComponent<hexRendererTutorial>().score;
 				if(score < maxScore && !finished){
-					score = this.GetComponent<hexRendererTutorial>().score;
 					AudioSource.PlayClipAtPoint(sfxArray[score], new Vector3(0,0,1));
 				}
 		}
