@@ -75,6 +75,16 @@ public abstract class GameTest : IDisposable
 		return colors;
 	}
 
+	/// <summary>Moves a challenge board's voids to its end, so every other cell can be reached, and takes it in one move.</summary>
+	protected static void WinChallenge()
+	{
+		ColorSetter[,] grid = Scenes.Grid();
+		int size = grid.GetLength(0), voids = Count(cell => cell.selectedColor == 9);
+		for (int i = 1; i < size * size; i++) { grid[i % size, i / size].selectedColor = i >= size * size - voids ? 9 : 1; }
+		Press("color1");
+		Assert.True(Script<gameOver>().gameWon);
+	}
+
 	/// <summary>Fills the board with colour 1 and takes it in one move, on a classic board.</summary>
 	protected static void WinClassic()
 	{

@@ -91,6 +91,7 @@ public class JobTests : GameTest
 		Assert.True(Script<gameOver>().gameWon);
 		Assert.Equal("YOU WON!", Text("ScoreboardText"));
 		Assert.Equal(7f, Camera.main.GetComponent<cameraAnimator>().targetX);
+		Assert.Contains("sound move1", output.ToString());
 		Assert.Single(Regex.Matches(output.ToString(), "^sound end$", RegexOptions.Multiline));
 		Assert.Equal(new[] { 1, 0, 1 }, new[] { PlayerPrefs.GetInt("highScore12", 0), PlayerPrefs.GetInt("bestTimeMinutes12", -1), PlayerPrefs.GetInt("bestTimeSeconds12", 0) });
 		Assert.Equal("01", Text("highScoreText"));
@@ -105,15 +106,9 @@ public class JobTests : GameTest
 	public void ChallengeBoardIsWonWithItsVoidCellsLeftOut()
 	{
 		Scenes.Open(8);
-		hexRenderer hex = Script<hexRenderer>();
-		int voids = hex.nullHex;
+		int voids = Script<hexRenderer>().nullHex;
 		Assert.Equal(Count(cell => cell.selectedColor == 9), voids);
-		// The voids move to the end of the board, so every other cell can be reached.
-		ColorSetter[,] grid = Scenes.Grid();
-		for (int i = 1; i < 64; i++) { grid[i % 8, i / 8].selectedColor = i >= 64 - voids ? 9 : 1; }
-
-		Press("color1");
-		Assert.True(Script<gameOver>().gameWon);
+		WinChallenge();
 		Assert.Equal(64 - voids, Count(cell => cell.isSelected));
 		Assert.Equal(1, PlayerPrefs.GetInt("highScore8C", 0));
 		Assert.Equal(0, PlayerPrefs.GetInt("highScore8", 0));
