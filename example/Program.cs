@@ -59,7 +59,7 @@ public static class Program
 					grid[x, y].selectedColor + (grid[x, y].isSelected ? "*" : grid[x, y].isSelected2 ? "+" : " "))));
 			}
 			Console.WriteLine("hexes " + live.First(go => go.name.StartsWith("HEX") && go.name.EndsWith("(Clone)")).name
-				+ ", background " + Camera.main.backgroundColor);
+				+ ", background " + (Camera.main.backgroundColor.r < 0.5f ? "dark" : "light"));
 			var bar = live.Where(go => go.name == "Square(Clone)").Select(go => go.GetComponent<ColorSetter>().selectedColor);
 			if (bar.Any()) { Console.WriteLine("move bar " + string.Concat(bar)); }
 		}

@@ -22,19 +22,12 @@ namespace GoogleMobileAds.Api
 
 	public class AdRequest
 	{
-		public Gender Gender { get; private set; }
-
+		/// <summary>Targeting is the service's business, so the gender is not kept.</summary>
 		public class Builder
 		{
-			Gender gender;
+			public Builder SetGender(Gender gender) { return this; }
 
-			public Builder SetGender(Gender gender)
-			{
-				this.gender = gender;
-				return this;
-			}
-
-			public AdRequest Build() { return new AdRequest { Gender = gender }; }
+			public AdRequest Build() { return new AdRequest(); }
 		}
 	}
 
