@@ -47,10 +47,9 @@ public class JobTests : GameTest
 		PlayerPrefs.SetInt("playedTutorial", 1);
 		PlayerPrefs.SetInt("supportScreen", 4);
 		Scenes.Open(0);
-		Host.Run(1);
-		Assert.Equal(0, Host.LoadedLevel);
-		Scenes.Open(0);
-		Host.Run(1);
+		Press("button4");
+		Assert.Equal(1, Host.LoadedLevel);
+		Press("accept");
 		Assert.Equal(23, Host.LoadedLevel);
 		Assert.Equal(0, PlayerPrefs.GetInt("supportScreen", -1));
 
@@ -85,6 +84,7 @@ public class JobTests : GameTest
 	[Fact]
 	public void ClassicBoardWonInOneMoveStoresItsRecordsThenReturns()
 	{
+		PlayerPrefs.SetInt("playedTutorial", 1);
 		Scenes.Open(3);
 		Host.Run(1);
 		WinClassic();

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine, not the engine: the host's side of it. The host builds each level
 // through BuildScene, holds buttons and runs frames; a frame starts new behaviours, updates the live
-// ones, calls the Invokes that are due, then loads the level asked for, if any.
+// ones, calls the Invokes that are due, then loads the level asked for, if any, and again while a
+// loaded level's Start asks for another.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -71,7 +72,7 @@ namespace UnityEngine
 					Call(pending.target, pending.method);
 				}
 			}
-			if (pendingLevel.HasValue) { LoadLevel(pendingLevel.Value); }
+			while (pendingLevel.HasValue) { LoadLevel(pendingLevel.Value); }
 		}
 
 		/// <summary>Calls Start once on each behaviour not yet started, also on those that Start creates.</summary>
