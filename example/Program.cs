@@ -49,6 +49,7 @@ public static class Program
 			return;
 		}
 		var live = Host.LiveObjects;
+		Console.WriteLine("background " + (Camera.main.backgroundColor.r < 0.5f ? "dark" : "light"));
 		ColorSetter[,] grid = Scenes.Grid();
 		if (grid != null)
 		{
@@ -58,8 +59,7 @@ public static class Program
 				Console.WriteLine(string.Concat(Enumerable.Range(0, grid.GetLength(0)).Select(x =>
 					grid[x, y].selectedColor + (grid[x, y].isSelected ? "*" : grid[x, y].isSelected2 ? "+" : " "))));
 			}
-			Console.WriteLine("hexes " + live.First(go => go.name.StartsWith("HEX") && go.name.EndsWith("(Clone)")).name
-				+ ", background " + (Camera.main.backgroundColor.r < 0.5f ? "dark" : "light"));
+			Console.WriteLine("hexes " + live.First(go => go.name.StartsWith("HEX") && go.name.EndsWith("(Clone)")).name);
 			var bar = live.Where(go => go.name == "Square(Clone)").Select(go => go.GetComponent<ColorSetter>().selectedColor);
 			if (bar.Any()) { Console.WriteLine("move bar " + string.Concat(bar)); }
 		}
