@@ -35,9 +35,9 @@ private string SFX = "soundEffects";
 		
 		bool gameEnd = gameOverInstance.gameEnd;
 				
-		// Runs after the turn has passed, so currentPlayer 1 means player 2 just moved and score
+		// Runs after the turn has passed, so currentPlayer 2 means player 1 just moved and score
 		// is player 1's.
-		if (gameEnd == false && currentPlayer == 1)
+		if (gameEnd == false && currentPlayer == 2)
 			{
 			// Scores past the last clip reuse the final clip.
 			if (score	< sfxArray.Length)
@@ -49,7 +49,7 @@ private string SFX = "soundEffects";
 				AudioSource.PlayClipAtPoint(sfxArray[sfxArray.Length - 1 ], new Vector3 (0, 0, 1));
 				}
 			}
-		else if (gameEnd == false && currentPlayer == 2)
+		else if (gameEnd == false && currentPlayer == 1)
 			{
 			if (score2	< sfxArray.Length)
 				{

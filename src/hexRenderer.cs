@@ -43,6 +43,7 @@ public class hexRenderer : MonoBehaviour
 	
 	private int variableX;
 	private int variableY;
+	private bool grew;
 	
 		void Start ()
 		{
@@ -157,12 +158,14 @@ public class hexRenderer : MonoBehaviour
 				x = 0;
 				
 		}
-		// Each pass grows the region only one or two cells per row scan, so four passes bound how
-		// far one move spreads; reaching further would need more passes.
+		// Each pass grows the region only one or two cells per row scan, so passes repeat until one
+		// adds no cell.
+		do
+		{
+		grew = false;
 		CalculateEcuations (sentColor);
-		CalculateEcuations (sentColor);
-		CalculateEcuations (sentColor);
-		CalculateEcuations (sentColor);
+		}
+		while (grew);
 	
 	ScorePoints();
 	}
@@ -239,10 +242,11 @@ public class hexRenderer : MonoBehaviour
 		// Neighbour coordinates past any edge are dropped here, so callers need no bounds checks.
 		if  (varX >= 0 && varX < xLimit && varY >= 0 && varY < yLimit)
 		{
-			if (hexArray[varX,varY].GetComponent<ColorSetter>().selectedColor == sentColor)
+			if (hexArray[varX,varY].GetComponent<ColorSetter>().selectedColor == sentColor && hexArray[varX,varY].GetComponent<ColorSetter>().isSelected == false)
 			{
 			
 				hexArray[varX,varY].GetComponent<ColorSetter>().isSelected = true;
+				grew = true;
 			}
 		}
 	}
@@ -317,6 +321,15 @@ public class hexRenderer : MonoBehaviour
 	
 	hexArray[0,0].GetComponent<ColorSetter>().selectedColor = 0;
 	hexArray[0,0].GetComponent<ColorSetter>().isSelected = true;
+	
+	// As in Start, the cells beside both corners are rerolled without the void colour.
+	if (chalangeMode == true)
+	{
+	hexArray[1,0].GetComponent<ColorSetter>().selectedColor  = Random.Range(1, hexArray[1,0].GetComponent<ColorSetter>().hexColors.Length - 1);
+	hexArray[0,1].GetComponent<ColorSetter>().selectedColor  = Random.Range(1, hexArray[0,1].GetComponent<ColorSetter>().hexColors.Length - 1);
+	hexArray[xLimit - 2,  yLimit - 1].GetComponent<ColorSetter>().selectedColor  = Random.Range(1, hexArray[xLimit - 2, yLimit - 1].GetComponent<ColorSetter>().hexColors.Length - 1);
+	hexArray[xLimit - 1,  yLimit - 2].GetComponent<ColorSetter>().selectedColor  = Random.Range(1, hexArray[xLimit - 1, yLimit - 2].GetComponent<ColorSetter>().hexColors.Length - 1);
+	}
 	
 	// The new colours hold new void cells, so the win test needs them counted again.
 	calculateNullHex();

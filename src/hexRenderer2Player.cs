@@ -30,8 +30,9 @@ public class hexRenderer2Player : MonoBehaviour
 	
 	private GameObject[,] hexArray;
 	
-	private int lastSelection = 0;
-	private int lastSelection2 = 0;
+	// Each region starts as its seeded corner, so only a move that grows it scores.
+	private int lastSelection = 1;
+	private int lastSelection2 = 1;
 	public int score = 0;
 	public int score2 = 0;
 	public int selection = 0;
@@ -46,6 +47,7 @@ public class hexRenderer2Player : MonoBehaviour
 	
 	private int variableX;
 	private int variableY;
+	private bool grew;
 	
 	
 	void Start ()
@@ -153,12 +155,13 @@ public class hexRenderer2Player : MonoBehaviour
 		
 			}
 		
-			// Four passes as in single player, each growing the region by at most a cell or two
-			// per row scan.
+			// Passes repeat as in single player until one adds no cell.
+			do
+			{
+			grew = false;
 			CalculateEcuations (sentColor);
-			CalculateEcuations (sentColor);
-			CalculateEcuations (sentColor);
-			CalculateEcuations (sentColor);
+			}
+			while (grew);
 			ScorePoints();
 			player1LastColor = sentColor;
 
@@ -240,10 +243,11 @@ public class hexRenderer2Player : MonoBehaviour
 	{
 		if  (varX >= 0 && varX < xLimit && varY >= 0 && varY < yLimit)
 		{
-			if (hexArray[varX,varY].GetComponent<ColorSetter>().selectedColor == sentColor)
+			if (hexArray[varX,varY].GetComponent<ColorSetter>().selectedColor == sentColor && hexArray[varX,varY].GetComponent<ColorSetter>().isSelected == false)
 			{
 			
 				hexArray[varX,varY].GetComponent<ColorSetter>().isSelected = true;
+				grew = true;
 			}
 		}
 	}
@@ -311,10 +315,12 @@ public class hexRenderer2Player : MonoBehaviour
 							x = 0;		
 			}
 		
+			do
+			{
+			grew = false;
 			CalculateEcuations2 (sentColor);
-			CalculateEcuations2 (sentColor);
-			CalculateEcuations2 (sentColor);
-			CalculateEcuations2 (sentColor);
+			}
+			while (grew);
 		
 			ScorePoints2();
 			player2LastColor = sentColor;
@@ -393,10 +399,11 @@ public class hexRenderer2Player : MonoBehaviour
 	{
 		if  (varX >= 0 && varX < xLimit && varY >= 0 && varY < yLimit)
 		{
-			if (hexArray[varX,varY].GetComponent<ColorSetter>().selectedColor == sentColor)
+			if (hexArray[varX,varY].GetComponent<ColorSetter>().selectedColor == sentColor && hexArray[varX,varY].GetComponent<ColorSetter>().isSelected2 == false)
 			{
 			
 				hexArray[varX,varY].GetComponent<ColorSetter>().isSelected2 = true;
+				grew = true;
 			}
 		}
 	}
@@ -463,8 +470,8 @@ public class hexRenderer2Player : MonoBehaviour
 		}
 		score = 0;
 		score2 = 0;
-		lastSelection = 0;
-		lastSelection2 = 0;
+		lastSelection = 1;
+		lastSelection2 = 1;
 		// Player 1 always opens a new round.
 		currentPlayer = 1;
 		player1LastColor = -1;

@@ -65,6 +65,9 @@ public class hexRendererShape : MonoBehaviour {
     //Last Selections was being used to check to see if the score would increase or not
     private int lastSelection=0;
 
+    //Set when a growth pass adds a tile, so CheckForColor runs passes until one adds none
+    private bool grew;
+
     //Score System which gives the score based off the number of tiles selected by the player
     public int score = 0;
     /// <summary>
@@ -459,14 +462,16 @@ public class hexRendererShape : MonoBehaviour {
             
         }
 
-        // Four growth passes. Each pass adds at least every matching tile next to the region. A
-        // tile selected earlier in the same scan is expanded in that pass too, so growth down and
-        // to the right can go further than one ring. Matching tiles further away, reached only
-        // upward or leftward, may need the next colour pick to join.
-        CalculateEcuations(sentColor);
-        CalculateEcuations(sentColor);
-        CalculateEcuations(sentColor);
-        CalculateEcuations(sentColor);
+        // Growth passes until one adds no tile. Each pass adds at least every matching tile next
+        // to the region. A tile selected earlier in the same scan is expanded in that pass too, so
+        // growth down and to the right can go further than one ring; matching tiles reached only
+        // upward or leftward join on the following passes.
+        do
+        {
+            grew = false;
+            CalculateEcuations(sentColor);
+        }
+        while (grew);
 
         // Scoring runs after growth, so the count includes the tiles just captured.
         ScorePoints();
@@ -639,9 +644,10 @@ public class hexRendererShape : MonoBehaviour {
         // The bounds test must come first. The && stops evaluation before hexArray is indexed with
         // -1 or a value at the limit, which would throw. Tiles are only ever added to the region.
         // Nothing here clears isSelected.
-        if ((varX >= 0 && varX < xLimit) && (varY >= 0 && varY < yLimit) && hexArray[varX, varY].GetComponent<ColorSetter>().selectedColor == sentColor)
+        if ((varX >= 0 && varX < xLimit) && (varY >= 0 && varY < yLimit) && hexArray[varX, varY].GetComponent<ColorSetter>().selectedColor == sentColor && hexArray[varX, varY].GetComponent<ColorSetter>().isSelected == false)
         {
             hexArray[varX, varY].GetComponent<ColorSetter>().isSelected = true;
+            grew = true;
         }
     }
 

@@ -8,7 +8,8 @@ public class hexRendererTutorial : MonoBehaviour {
 
 	public GameObject HEX;
 	private GameObject[,] hexArray;
-	public int lastSelection;
+	// Starts at the one seeded hex, so only a move that grows the selection scores.
+	public int lastSelection = 1;
 	public int score;
 	public int levelLoad;
 	public int nullHex;
@@ -30,6 +31,7 @@ public class hexRendererTutorial : MonoBehaviour {
 	public bool chalangeMode;
 	private int variableX;
 	private int variableY;
+	private bool grew;
 	
 	// Use this for initialization
 	void Start () {
@@ -116,12 +118,12 @@ public class hexRendererTutorial : MonoBehaviour {
 			}
 			xPos = 0;
 		}
-		// A pass only adds same-colour neighbours of hexes already selected. Repeating it lets one
-		// pick reach matches several steps away.
-		CalculateEcuations(sentColor);
-		CalculateEcuations(sentColor);
-		CalculateEcuations(sentColor);
-		CalculateEcuations(sentColor);
+		// A pass only adds same-colour neighbours of hexes already selected. Repeating it until one
+		// adds nothing lets one pick reach every match connected to the selection.
+		do{
+			grew = false;
+			CalculateEcuations(sentColor);
+		}while(grew);
 		
 		ScorePoints();
 	}
@@ -231,9 +233,11 @@ public class hexRendererTutorial : MonoBehaviour {
 		// read.
 		if(varX >= 0 && varX < xLimit && 
 			varY >= 0 && varY < yLimit && 
-				hexArray[varX, varY].GetComponent<ColorSetter>().selectedColor == sentColor)
+				hexArray[varX, varY].GetComponent<ColorSetter>().selectedColor == sentColor &&
+					hexArray[varX, varY].GetComponent<ColorSetter>().isSelected == false)
 				{
 					hexArray[varX, varY].GetComponent<ColorSetter>().isSelected = true;
+					grew = true;
 		}
 	}
 	
@@ -276,7 +280,8 @@ public class hexRendererTutorial : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Clears every selection and re-seeds (0,0). nullHex is not recalculated here.
+	/// Clears every selection, re-seeds (0,0), keeps the corners open and counts the null hexes of the
+	/// new colours again.
 	/// </summary>
 	public void resetBoard(){
 		int x = 0;
@@ -296,10 +301,20 @@ public class hexRendererTutorial : MonoBehaviour {
 		}
 		
 		score = 0;
-		lastSelection = 0;
+		lastSelection = 1;
 		
 		hexArray[0,0].GetComponent<ColorSetter>().selectedColor = 0;
 		hexArray[0,0].GetComponent<ColorSetter>().isSelected = true;
+		
+		// As in Start, the hexes beside both corners never hold the null colour.
+		if(chalangeMode == true){
+			hexArray[1,0].GetComponent<ColorSetter>().selectedColor = Random.Range(1, hexArray[1,0].GetComponent<ColorSetter>().hexColors.Length - 1);
+			hexArray[0,1].GetComponent<ColorSetter>().selectedColor = Random.Range(1, hexArray[0,1].GetComponent<ColorSetter>().hexColors.Length - 1);
+			hexArray[xLimit - 2, yLimit - 1].GetComponent<ColorSetter>().selectedColor = Random.Range(1, hexArray[xLimit - 2, yLimit - 1].GetComponent<ColorSetter>().hexColors.Length - 1);
+			hexArray[xLimit - 1, yLimit - 2].GetComponent<ColorSetter>().selectedColor = Random.Range(1, hexArray[xLimit - 1, yLimit - 2].GetComponent<ColorSetter>().hexColors.Length - 1);
+		}
+		
+		calculateNullHex();
 	}
 	
 	private void calculateNullHex(){

@@ -6,7 +6,7 @@ using Xunit;
 public class RuleTests : GameTest
 {
 	[Fact]
-	public void FloodTakesSameColouredNeighboursOnBothColumnParitiesAndScoresOnlyOnGrowth()
+	public void FloodTakesEveryConnectedSameColouredCellAndScoresOnlyOnGrowth()
 	{
 		var cases = new[]
 		{
@@ -25,6 +25,17 @@ public class RuleTests : GameTest
 			Assert.Equal(1, Script<hexRenderer>().score);
 			Press("color1");
 			Assert.Equal(1, Script<hexRenderer>().score);
+		}
+
+		// A path that winds back up the board joins in one move, on the classic and the versus board.
+		foreach (var (level, button) in new[] { (2, "color1"), (5, "p1color1") })
+		{
+			Scenes.Open(level);
+			ColorSetter[,] grid = Paint(5);
+			for (int y = 1; y < 8; y++) { (grid[0, y].selectedColor, grid[2, y].selectedColor) = (1, 1); }
+			(grid[1, 7].selectedColor, grid[2, 0].selectedColor) = (1, 1);
+			Press(button);
+			Assert.Equal(17, Count(cell => cell.isSelected));
 		}
 	}
 
@@ -56,14 +67,19 @@ public class RuleTests : GameTest
 	}
 
 	[Fact]
-	public void ChallengeVoidCountFollowsEveryNewBoard()
+	public void ChallengeVoidCountFollowsEveryNewBoardAndItsCornersStayOpen()
 	{
 		Scenes.Open(9);
-		for (int board = 0; board < 3; board++)
+		ColorSetter[,] grid = Scenes.Grid();
+		for (int board = 0; board < 20; board++)
 		{
 			Assert.Equal(Count(cell => cell.selectedColor == 9), Script<hexRenderer>().nullHex);
+			// The cells beside both corners are never void, so neither corner is walled in.
+			Assert.DoesNotContain(9, new[] { grid[1, 0], grid[0, 1], grid[10, 11], grid[11, 10] }.Select(cell => cell.selectedColor));
 			WinChallenge();
 			Press("retry");
+			// The sixth retry shows an ad instead; the next one restarts.
+			if (Script<gameOver>().gameEnd) { Press("retry"); }
 		}
 	}
 
@@ -89,13 +105,13 @@ public class RuleTests : GameTest
 	}
 
 	[Fact]
-	public void ShapesAreWonOnceTheirPlayableCellsAreTaken()
+	public void ShapesAreWonInOneMoveOnceTheirPlayableCellsMatch()
 	{
 		foreach (var (level, playable) in new[] { (11, 91), (12, 99), (13, 94) })
 		{
 			Scenes.Open(level);
 			Paint(1);
-			for (int move = 0; move < 8 && !Script<gameOverShape>().gameWon; move++) { Press("color1"); }
+			Press("color1");
 			Assert.True(Script<gameOverShape>().gameWon);
 			Assert.Equal(playable, Count(cell => cell.isSelected));
 			Assert.Equal(0, Count(cell => cell.isSelected && cell.selectedColor == 9));
