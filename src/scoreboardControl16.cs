@@ -8,7 +8,7 @@ public class scoreboardControl16 : MonoBehaviour
 {
     private int bestTimeMinutes16;
     private int bestTimeSeconds16;
-    private int highScore12;
+    private int highScore16;
     /// <summary>
     /// These key strings are the save slots; renaming one orphans the records already stored under
     /// it.
@@ -34,7 +34,7 @@ public class scoreboardControl16 : MonoBehaviour
         // A missing key reads as 0, and 0 is also treated below as "no record yet".
         bestTimeMinutes16 = PlayerPrefs.GetInt(BTM16, 0);
         bestTimeSeconds16 = PlayerPrefs.GetInt(BTS16, 0);
-        highScore12 = PlayerPrefs.GetInt(HS16, 0);
+        highScore16 = PlayerPrefs.GetInt(HS16, 0);
 
         string tempMinutes; 
         string tempSeconds;
@@ -44,7 +44,7 @@ public class scoreboardControl16 : MonoBehaviour
         bestTime.GetComponent<TextMesh>().text = tempMinutes + ":" + tempSeconds;
 
         string tempHighscore;
-        if(highScore12 < 10){ tempHighscore = "0" + highScore12.ToString(); } else { tempHighscore = highScore12.ToString(); }
+        if(highScore16 < 10){ tempHighscore = "0" + highScore16.ToString(); } else { tempHighscore = highScore16.ToString(); }
         highScoreText.GetComponent<TextMesh>().text = tempHighscore;
     }
 
@@ -87,17 +87,17 @@ public class scoreboardControl16 : MonoBehaviour
 
     void checkHighScore()
     {
-        bool endgame = GetComponent<gameOver>().gameWon;
+        bool gameWon = GetComponent<gameOver>().gameWon;
 
-        if (endgame == true)
+        if (gameWon == true)
         {
             
             // A stored 0 means no record, so the first win always saves; a real 0-move win would
             // keep being overwritten.
-            if(Moves < highScore12 || highScore12 == 0)
+            if(Moves < highScore16 || highScore16 == 0)
             {
                 PlayerPrefs.SetInt(HS16, Moves);
-                highScore12 = PlayerPrefs.GetInt(HS16, 0);
+                highScore16 = PlayerPrefs.GetInt(HS16, 0);
             }
 
             // Minutes decide first and seconds only break ties, e.g. 1:05 beats 1:40. A stored
@@ -118,7 +118,7 @@ public class scoreboardControl16 : MonoBehaviour
             if (bestTimeSeconds16 < 10){ tempBSeconds = "0" + bestTimeSeconds16.ToString(); } else{ tempBSeconds = bestTimeSeconds16.ToString(); }
             bestTime.GetComponent<TextMesh>().text = tempBMinutes + ":" + tempBSeconds;
 
-            if (highScore12 < 10){ tempHighscore = "0" + highScore12.ToString(); } else{ tempHighscore = highScore12.ToString(); }
+            if (highScore16 < 10){ tempHighscore = "0" + highScore16.ToString(); } else{ tempHighscore = highScore16.ToString(); }
             highScoreText.GetComponent<TextMesh>().text = tempHighscore;
         }
 

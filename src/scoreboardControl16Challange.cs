@@ -7,7 +7,7 @@ public class scoreboardControl16Challange : MonoBehaviour
 {
     private int bestTimeMinutes16C;
     private int bestTimeSeconds16C;
-    private int highScore12C;
+    private int highScore16C;
     /// <summary>
     /// These key names must differ from the non-challenge ones, or both modes would share one
     /// record.
@@ -33,7 +33,7 @@ public class scoreboardControl16Challange : MonoBehaviour
         // An absent key gives 0, which below also means no record has been set.
         bestTimeMinutes16C = PlayerPrefs.GetInt(BTM16C, 0);
         bestTimeSeconds16C = PlayerPrefs.GetInt(BTS16C, 0);
-        highScore12C = PlayerPrefs.GetInt(HS16C, 0);
+        highScore16C = PlayerPrefs.GetInt(HS16C, 0);
 
         string tempMinutes; 
         string tempSeconds;
@@ -43,7 +43,7 @@ public class scoreboardControl16Challange : MonoBehaviour
         bestTime.GetComponent<TextMesh>().text = tempMinutes + ":" + tempSeconds;
 
         string tempHighscore;
-        if(highScore12C < 10){ tempHighscore = "0" + highScore12C.ToString(); } else { tempHighscore = highScore12C.ToString(); }
+        if(highScore16C < 10){ tempHighscore = "0" + highScore16C.ToString(); } else { tempHighscore = highScore16C.ToString(); }
         highScoreText.GetComponent<TextMesh>().text = tempHighscore;
     }
 
@@ -85,16 +85,16 @@ public class scoreboardControl16Challange : MonoBehaviour
 
     void checkHighScore()
     {
-        bool endgame = GetComponent<gameOver>().gameWon;
+        bool gameWon = GetComponent<gameOver>().gameWon;
 
-        if (endgame == true)
+        if (gameWon == true)
         {
             
             // 0 stands for "no record", so any first winning move count is stored.
-            if(Moves < highScore12C || highScore12C == 0)
+            if(Moves < highScore16C || highScore16C == 0)
             {
                 PlayerPrefs.SetInt(HS16C, Moves);
-                highScore12C = PlayerPrefs.GetInt(HS16C, 0);
+                highScore16C = PlayerPrefs.GetInt(HS16C, 0);
             }
 
             // Minutes are compared first, seconds only when minutes match; a stored 0:00 is taken
@@ -115,7 +115,7 @@ public class scoreboardControl16Challange : MonoBehaviour
             if (bestTimeSeconds16C < 10){ tempBSeconds = "0" + bestTimeSeconds16C.ToString(); } else{ tempBSeconds = bestTimeSeconds16C.ToString(); }
             bestTime.GetComponent<TextMesh>().text = tempBMinutes + ":" + tempBSeconds;
 
-            if (highScore12C < 10){ tempHighscore = "0" + highScore12C.ToString(); } else{ tempHighscore = highScore12C.ToString(); }
+            if (highScore16C < 10){ tempHighscore = "0" + highScore16C.ToString(); } else{ tempHighscore = highScore16C.ToString(); }
             highScoreText.GetComponent<TextMesh>().text = tempHighscore;
         }
 

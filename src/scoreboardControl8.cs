@@ -84,9 +84,9 @@ public class scoreboardControl8 : MonoBehaviour
 
     void checkHighScore()
     {
-        bool endgame = GetComponent<gameOver>().gameWon;
+        bool gameWon = GetComponent<gameOver>().gameWon;
 
-        if (endgame == true)
+        if (gameWon == true)
         {
             
             // First win saves because 0 marks an empty record.

@@ -83,9 +83,9 @@ public class scoreboardControl8Challange : MonoBehaviour
 
     void checkHighScore()
     {
-        bool endgame = GetComponent<gameOver>().gameWon;
+        bool gameWon = GetComponent<gameOver>().gameWon;
 
-        if (endgame == true)
+        if (gameWon == true)
         {
             
             // Because 0 means unset, the first winning count is always stored.

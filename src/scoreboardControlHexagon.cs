@@ -37,42 +37,42 @@ public class scoreboardControlHexagon : MonoBehaviour
 		
 		highScoreHex = PlayerPrefs.GetInt(HSHex, 0);
 		
-		string bTMH;
-		string bTSH;
+		string bestTimeMinutesCheck;
+		string bestTimeSecondsCheck;
 		
 		// Pads to two digits, e.g. 3 minutes 7 seconds shows "03:07".
 		if(bestTimeMinutesHex < 10)
 		{
-			bTMH = "0" + bestTimeMinutesHex.ToString();
+			bestTimeMinutesCheck = "0" + bestTimeMinutesHex.ToString();
 		}
 		else 
 		{
-			bTMH = bestTimeMinutesHex.ToString ();
+			bestTimeMinutesCheck = bestTimeMinutesHex.ToString ();
 		}
 		
 		if(bestTimeSecondsHex < 10)
 		{
-			bTSH = "0" + bestTimeSecondsHex.ToString();
+			bestTimeSecondsCheck = "0" + bestTimeSecondsHex.ToString();
 		}
 		else 
 		{
-			bTSH = bestTimeSecondsHex.ToString ();
+			bestTimeSecondsCheck = bestTimeSecondsHex.ToString ();
 		}
 		
-		bestTime.GetComponent<TextMesh>().text = bTMH + ":" + bTSH;
+		bestTime.GetComponent<TextMesh>().text = bestTimeMinutesCheck + ":" + bestTimeSecondsCheck;
 		
-		string hSH;
+		string printString;
 		
 		if(highScoreHex < 10)
 		{
-			hSH = "0" + highScoreHex.ToString();
+			printString = "0" + highScoreHex.ToString();
 		}
 		else
 		{
-			hSH = highScoreHex.ToString();
+			printString = highScoreHex.ToString();
 		}
 		
-		highScoreText.GetComponent<TextMesh>().text = hSH;
+		highScoreText.GetComponent<TextMesh>().text = printString;
 
 	}
 
@@ -95,29 +95,29 @@ public class scoreboardControlHexagon : MonoBehaviour
 		}
 		
 		
-		string sM;
+		string minutes;
 		
 		if(Minutes < 10)
 		{
-			sM = "0" + Minutes.ToString();
+			minutes = "0" + Minutes.ToString();
 		}
 		else 
 		{
-			sM = Minutes.ToString ();
+			minutes = Minutes.ToString ();
 		}
 		
-		string sS;
+		string seconds;
 		
 		if(Seconds < 10)
 		{
-			sS = "0" + Seconds.ToString();
+			seconds = "0" + Seconds.ToString();
 		}
 		else 
 		{
-			sS = Seconds.ToString ();
+			seconds = Seconds.ToString ();
 		}
 		
-		gameTime.GetComponent<TextMesh>().text = sM + ":" + sS;
+		gameTime.GetComponent<TextMesh>().text = minutes + ":" + seconds;
 		
 		
 		
@@ -137,9 +137,9 @@ public class scoreboardControlHexagon : MonoBehaviour
 		// value only changes when beaten.
 		checkHighScore();
 		
-		bool gE = GetComponent<gameOverShape>().gameEnd;
+		bool gameEnd = GetComponent<gameOverShape>().gameEnd;
 		
-		if(gE)
+		if(gameEnd)
 		{
 			// The timer stops only once the game reports its end; restartScoreboard turns it back
 			// on.
@@ -149,9 +149,9 @@ public class scoreboardControlHexagon : MonoBehaviour
 
 	private void checkHighScore()
 	{
-		bool gW = GetComponent<gameOverShape>().gameWon;
+		bool gameWon = GetComponent<gameOverShape>().gameWon;
 		
-		if(gW)
+		if(gameWon)
 		{
 			// Fewer moves is better; a stored 0 counts as empty, so the first win always saves.
 			if(Moves < highScoreHex || highScoreHex == 0 )
@@ -173,54 +173,50 @@ public class scoreboardControlHexagon : MonoBehaviour
 				bestTimeSecondsHex = PlayerPrefs.GetInt(BTSHex, 0);
 			}
 			
-			string bTMH;
-			string bTSH;
+			string bestTimeMinutesCheck;
+			string bestTimeSecondsCheck;
 				
 			if(bestTimeMinutesHex < 10)
 			{
-				bTMH = "0" + bestTimeMinutesHex.ToString();
+				bestTimeMinutesCheck = "0" + bestTimeMinutesHex.ToString();
 			}
 			else 
 			{
-				bTMH = bestTimeMinutesHex.ToString ();
+				bestTimeMinutesCheck = bestTimeMinutesHex.ToString ();
 			}
 			
 			if(bestTimeSecondsHex < 10)
 			{
-				bTSH = "0" + bestTimeSecondsHex.ToString();
+				bestTimeSecondsCheck = "0" + bestTimeSecondsHex.ToString();
 			}
 			else 
 			{
-				bTSH = bestTimeSecondsHex.ToString ();
+				bestTimeSecondsCheck = bestTimeSecondsHex.ToString ();
 			}
 		
-			bestTime.GetComponent<TextMesh>().text = bTMH + ":" + bTSH;
+			bestTime.GetComponent<TextMesh>().text = bestTimeMinutesCheck + ":" + bestTimeSecondsCheck;
 		
-			string hSH;
+			string printString;
 		
 			if(highScoreHex < 10)
 			{
-				hSH = "0" + highScoreHex.ToString();
+				printString = "0" + highScoreHex.ToString();
 			}
 			else
 			{
-				hSH = highScoreHex.ToString();
+				printString = highScoreHex.ToString();
 			}
 		
-			highScoreText.GetComponent<TextMesh>().text = hSH;
+			highScoreText.GetComponent<TextMesh>().text = printString;
 		}
 		
 	}
 
 	public void restartScoreboard()
 	{
-		admobController aC = GetComponent<admobController>();
-		
-		int ac = aC.tryCount;
-		
 		// Uses the same try threshold as levelLoadShape so the board and timer skip reset
 		// together.
-		if(ac != tryBeforeAd)
+		if(GetComponent<admobController>().tryCount != tryBeforeAd)
 		{	
 			fltSeconds = 0;
 			Seconds = 0;

@@ -36,41 +36,41 @@ public class scoreboardControlInsect : MonoBehaviour
 		
 		highScoreI = PlayerPrefs.GetInt(HSI, 0);
 		
-		string bTMI;
-		string bTSI;
+		string bestTimeMinutesCheck;
+		string bestTimeSecondsCheck;
 		
 		if(bestTimeMinutesI < 10)
 		{
-			bTMI = "0" + bestTimeMinutesI.ToString();
+			bestTimeMinutesCheck = "0" + bestTimeMinutesI.ToString();
 		}
 		else 
 		{
-			bTMI = bestTimeMinutesI.ToString ();
+			bestTimeMinutesCheck = bestTimeMinutesI.ToString ();
 		}
 		
 		if(bestTimeSecondsI < 10)
 		{
-			bTSI = "0" + bestTimeSecondsI.ToString();
+			bestTimeSecondsCheck = "0" + bestTimeSecondsI.ToString();
 		}
 		else 
 		{
-			bTSI = bestTimeSecondsI.ToString ();
+			bestTimeSecondsCheck = bestTimeSecondsI.ToString ();
 		}
 		
-		bestTime.GetComponent<TextMesh>().text = bTMI + ":" + bTSI;
+		bestTime.GetComponent<TextMesh>().text = bestTimeMinutesCheck + ":" + bestTimeSecondsCheck;
 		
-		string hSI;
+		string printString;
 		
 		if(highScoreI < 10)
 		{
-			hSI = "0" + highScoreI.ToString();
+			printString = "0" + highScoreI.ToString();
 		}
 		else
 		{
-			hSI = highScoreI.ToString();
+			printString = highScoreI.ToString();
 		}
 		
-		highScoreText.GetComponent<TextMesh>().text = hSI;
+		highScoreText.GetComponent<TextMesh>().text = printString;
 
 	}
 
@@ -92,29 +92,29 @@ public class scoreboardControlInsect : MonoBehaviour
 		}
 		
 		
-		string sM;
+		string minutes;
 		
 		if(Minutes < 10)
 		{
-			sM = "0" + Minutes.ToString();
+			minutes = "0" + Minutes.ToString();
 		}
 		else 
 		{
-			sM = Minutes.ToString ();
+			minutes = Minutes.ToString ();
 		}
 		
-		string sS;
+		string seconds;
 		
 		if(Seconds < 10)
 		{
-			sS = "0" + Seconds.ToString();
+			seconds = "0" + Seconds.ToString();
 		}
 		else 
 		{
-			sS = Seconds.ToString ();
+			seconds = Seconds.ToString ();
 		}
 		
-		gameTime.GetComponent<TextMesh>().text = sM + ":" + sS;
+		gameTime.GetComponent<TextMesh>().text = minutes + ":" + seconds;
 		
 		
 		
@@ -133,9 +133,9 @@ public class scoreboardControlInsect : MonoBehaviour
 		// Runs every frame; the stored value only changes when beaten.
 		checkHighScore();
 		
-		bool gE = GetComponent<gameOverShape>().gameEnd;
+		bool gameEnd = GetComponent<gameOverShape>().gameEnd;
 		
-		if(gE)
+		if(gameEnd)
 		{
 			timerON = false;
 		}
@@ -143,9 +143,9 @@ public class scoreboardControlInsect : MonoBehaviour
 
 	private void checkHighScore()
 	{
-		bool gW = GetComponent<gameOverShape>().gameWon;
+		bool gameWon = GetComponent<gameOverShape>().gameWon;
 		
-		if(gW)
+		if(gameWon)
 		{
 			// A stored 0 counts as empty, so the first win always saves.
 			if(Moves < highScoreI || highScoreI == 0 )
@@ -166,53 +166,49 @@ public class scoreboardControlInsect : MonoBehaviour
 				bestTimeSecondsI = PlayerPrefs.GetInt(BTSI, 0);
 			}
 			
-			string bTMI;
-			string bTSI;
+			string bestTimeMinutesCheck;
+			string bestTimeSecondsCheck;
 				
 			if(bestTimeMinutesI < 10)
 			{
-				bTMI = "0" + bestTimeMinutesI.ToString();
+				bestTimeMinutesCheck = "0" + bestTimeMinutesI.ToString();
 			}
 			else 
 			{
-				bTMI = bestTimeMinutesI.ToString ();
+				bestTimeMinutesCheck = bestTimeMinutesI.ToString ();
 			}
 			
 			if(bestTimeSecondsI < 10)
 			{
-				bTSI = "0" + bestTimeSecondsI.ToString();
+				bestTimeSecondsCheck = "0" + bestTimeSecondsI.ToString();
 			}
 			else 
 			{
-				bTSI = bestTimeSecondsI.ToString ();
+				bestTimeSecondsCheck = bestTimeSecondsI.ToString ();
 			}
 		
-			bestTime.GetComponent<TextMesh>().text = bTMI + ":" + bTSI;
+			bestTime.GetComponent<TextMesh>().text = bestTimeMinutesCheck + ":" + bestTimeSecondsCheck;
 		
-			string hSI;
+			string printString;
 		
 			if(highScoreI < 10)
 			{
-				hSI = "0" + highScoreI.ToString();
+				printString = "0" + highScoreI.ToString();
 			}
 			else
 			{
-				hSI = highScoreI.ToString();
+				printString = highScoreI.ToString();
 			}
 		
-			highScoreText.GetComponent<TextMesh>().text = hSI;
+			highScoreText.GetComponent<TextMesh>().text = printString;
 		}
 		
 	}
 	
 	public void restartScoreboard()
 	{
-		admobController aC = GetComponent<admobController>();
-		
-		int ac = aC.tryCount;
-		
 		// Must match the threshold used in levelLoadShape so board and timer reset together.
-		if(ac != tryBeforeAd)
+		if(GetComponent<admobController>().tryCount != tryBeforeAd)
 		{	
 			fltSeconds = 0;
 			Seconds = 0;

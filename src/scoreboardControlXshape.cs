@@ -36,41 +36,41 @@ public class scoreboardControlXshape : MonoBehaviour
 		
 		highScoreX = PlayerPrefs.GetInt(HSX, 0);
 		
-		string bTMX;
-		string bTSX;
+		string bestTimeMinutesCheck;
+		string bestTimeSecondsCheck;
 		
 		if(bestTimeMinutesX < 10)
 		{
-			bTMX = "0" + bestTimeMinutesX.ToString();
+			bestTimeMinutesCheck = "0" + bestTimeMinutesX.ToString();
 		}
 		else 
 		{
-			bTMX = bestTimeMinutesX.ToString ();
+			bestTimeMinutesCheck = bestTimeMinutesX.ToString ();
 		}
 		
 		if(bestTimeSecondsX < 10)
 		{
-			bTSX = "0" + bestTimeSecondsX.ToString();
+			bestTimeSecondsCheck = "0" + bestTimeSecondsX.ToString();
 		}
 		else 
 		{
-			bTSX = bestTimeSecondsX.ToString ();
+			bestTimeSecondsCheck = bestTimeSecondsX.ToString ();
 		}
 		
-		bestTime.GetComponent<TextMesh>().text = bTMX + ":" + bTSX;
+		bestTime.GetComponent<TextMesh>().text = bestTimeMinutesCheck + ":" + bestTimeSecondsCheck;
 		
-		string hSX;
+		string printString;
 		
 		if(highScoreX < 10)
 		{
-			hSX = "0" + highScoreX.ToString();
+			printString = "0" + highScoreX.ToString();
 		}
 		else
 		{
-			hSX = highScoreX.ToString();
+			printString = highScoreX.ToString();
 		}
 		
-		highScoreText.GetComponent<TextMesh>().text = hSX;
+		highScoreText.GetComponent<TextMesh>().text = printString;
 
 	}
 
@@ -92,29 +92,29 @@ public class scoreboardControlXshape : MonoBehaviour
 		}
 		
 		
-		string sM;
+		string minutes;
 		
 		if(Minutes < 10)
 		{
-			sM = "0" + Minutes.ToString();
+			minutes = "0" + Minutes.ToString();
 		}
 		else 
 		{
-			sM = Minutes.ToString ();
+			minutes = Minutes.ToString ();
 		}
 		
-		string sS;
+		string seconds;
 		
 		if(Seconds < 10)
 		{
-			sS = "0" + Seconds.ToString();
+			seconds = "0" + Seconds.ToString();
 		}
 		else 
 		{
-			sS = Seconds.ToString ();
+			seconds = Seconds.ToString ();
 		}
 		
-		gameTime.GetComponent<TextMesh>().text = sM + ":" + sS;
+		gameTime.GetComponent<TextMesh>().text = minutes + ":" + seconds;
 		
 		
 		
@@ -133,9 +133,9 @@ public class scoreboardControlXshape : MonoBehaviour
 		// Runs every frame; the stored value only changes when beaten.
 		checkHighScore();
 		
-		bool gE = GetComponent<gameOverShape>().gameEnd;
+		bool gameEnd = GetComponent<gameOverShape>().gameEnd;
 		
-		if(gE)
+		if(gameEnd)
 		{
 			timerON = false;
 		}
@@ -143,9 +143,9 @@ public class scoreboardControlXshape : MonoBehaviour
 
 	private void checkHighScore()
 	{
-		bool gW = GetComponent<gameOverShape>().gameWon;
+		bool gameWon = GetComponent<gameOverShape>().gameWon;
 		
-		if(gW)
+		if(gameWon)
 		{
 			// A stored 0 counts as empty, so the first win always saves.
 			if(Moves < highScoreX || highScoreX == 0 )
@@ -166,53 +166,49 @@ public class scoreboardControlXshape : MonoBehaviour
 				bestTimeSecondsX = PlayerPrefs.GetInt(BTSX, 0);
 			}
 			
-			string bTMX;
-			string bTSX;
+			string bestTimeMinutesCheck;
+			string bestTimeSecondsCheck;
 				
 			if(bestTimeMinutesX < 10)
 			{
-				bTMX = "0" + bestTimeMinutesX.ToString();
+				bestTimeMinutesCheck = "0" + bestTimeMinutesX.ToString();
 			}
 			else 
 			{
-				bTMX = bestTimeMinutesX.ToString ();
+				bestTimeMinutesCheck = bestTimeMinutesX.ToString ();
 			}
 			
 			if(bestTimeSecondsX < 10)
 			{
-				bTSX = "0" + bestTimeSecondsX.ToString();
+				bestTimeSecondsCheck = "0" + bestTimeSecondsX.ToString();
 			}
 			else 
 			{
-				bTSX = bestTimeSecondsX.ToString ();
+				bestTimeSecondsCheck = bestTimeSecondsX.ToString ();
 			}
 		
-			bestTime.GetComponent<TextMesh>().text = bTMX + ":" + bTSX;
+			bestTime.GetComponent<TextMesh>().text = bestTimeMinutesCheck + ":" + bestTimeSecondsCheck;
 		
-			string hSX;
+			string printString;
 		
 			if(highScoreX < 10)
 			{
-				hSX = "0" + highScoreX.ToString();
+				printString = "0" + highScoreX.ToString();
 			}
 			else
 			{
-				hSX = highScoreX.ToString();
+				printString = highScoreX.ToString();
 			}
 		
-			highScoreText.GetComponent<TextMesh>().text = hSX;
+			highScoreText.GetComponent<TextMesh>().text = printString;
 		}
 		
 	}
 	
 	public void restartScoreboard()
 	{
-		admobController aC = GetComponent<admobController>();
-		
-		int ac = aC.tryCount;
-		
 		// Must match the threshold used in levelLoadShape so board and timer reset together.
-		if(ac != tryBeforeAd)
+		if(GetComponent<admobController>().tryCount != tryBeforeAd)
 		{	
 			fltSeconds = 0;
 			Seconds = 0;
