@@ -29,42 +29,38 @@ public class levelLoadShape : MonoBehaviour
 
 	public void restartLevel()
 	{
-		admobController aC = GetComponent<admobController>();
-		
-		int ac = aC.tryCount;
-		
 		// On the try that equals tryBeforeAd nothing is reset here; keep this value equal to the
 		// ad controller's threshold.
-		if(ac != tryBeforeAd)
+		if(GetComponent<admobController>().tryCount != tryBeforeAd)
 		{	
-			hexRendererShape h = this.gameObject.GetComponent<hexRendererShape>();
-			h.resetBoard();
-			scoreRendererShape s = this.gameObject.GetComponent<scoreRendererShape>();
-			s.resetScore();
-			butonControllerShape b = this.gameObject.GetComponent<butonControllerShape>();
-			b.colorButtonEnable();
-			gameOverShape g = this.gameObject.GetComponent<gameOverShape>();
-			g.gameEnd = false;
-			g.gameWon = false;
-			g.playS = 0;
-			cameraAnimator cA =  Camera.main.GetComponent<cameraAnimator>();
-			cA.targetX = 0;
+			hexRendererShape hexRendererShapeInstance = this.gameObject.GetComponent<hexRendererShape>();
+			hexRendererShapeInstance.resetBoard();
+			scoreRendererShape scoreRendererShapeInstance = this.gameObject.GetComponent<scoreRendererShape>();
+			scoreRendererShapeInstance.resetScore();
+			butonControllerShape butonControllerShapeInstance = this.gameObject.GetComponent<butonControllerShape>();
+			butonControllerShapeInstance.colorButtonEnable();
+			gameOverShape gameOverInstance = this.gameObject.GetComponent<gameOverShape>();
+			gameOverInstance.gameEnd = false;
+			gameOverInstance.gameWon = false;
+			gameOverInstance.playS = 0;
+			cameraAnimator cameraAnimatorInstance = Camera.main.GetComponent<cameraAnimator>();
+			cameraAnimatorInstance.targetX = 0;
 		}
 	}
 
 	public void returnToMenu()
 	{
-		hexRendererShape h = this.gameObject.GetComponent<hexRendererShape>();
-		h.resetBoard();
-		scoreRendererShape s = this.gameObject.GetComponent<scoreRendererShape>();
-		s.resetScore();
-		gameOverShape g = this.gameObject.GetComponent<gameOverShape>();
-		g.gameEnd = false;
-		g.gameWon = false;
-		cameraAnimator cA =  Camera.main.GetComponent<cameraAnimator>();
+		hexRendererShape hexRendererShapeInstance = this.gameObject.GetComponent<hexRendererShape>();
+		hexRendererShapeInstance.resetBoard();
+		scoreRendererShape scoreRendererShapeInstance = this.gameObject.GetComponent<scoreRendererShape>();
+		scoreRendererShapeInstance.resetScore();
+		gameOverShape gameOverInstance = this.gameObject.GetComponent<gameOverShape>();
+		gameOverInstance.gameEnd = false;
+		gameOverInstance.gameWon = false;
+		cameraAnimator cameraAnimatorInstance = Camera.main.GetComponent<cameraAnimator>();
 		// Moves the camera toward the menu side; cameraAnimator eases it there over the next
 		// frames.
-		cA.targetX = -7;
+		cameraAnimatorInstance.targetX = -7;
 		
 		// Starts the countdown in Update, so the scene reload waits waitTime seconds (1 by
 		// default) for the camera move.
