@@ -23,8 +23,8 @@ public class butonController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        gameOver go = GetComponent<gameOver>();
-        bool gameEnd = go.gameEnd;
+        gameOver gameOverInstance = GetComponent<gameOver>();
+        bool gameEnd = gameOverInstance.gameEnd;
         if (gameEnd)
         {
             Retry.interactable = true;
@@ -40,8 +40,8 @@ public class butonController : MonoBehaviour
         }
         if (Input.GetButton("Cancel"))
         {
-            levelLoad ll = this.gameObject.GetComponent<levelLoad>();
-            ll.returnToMenu();
+            levelLoad levelLoadInstance = this.gameObject.GetComponent<levelLoad>();
+            levelLoadInstance.returnToMenu();
         }
     }
 

@@ -24,8 +24,8 @@ public class butonControllerShape : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        gameOverShape go = GetComponent<gameOverShape>();
-        bool gameEnd = go.gameEnd;
+        gameOverShape gameOverInstance = GetComponent<gameOverShape>();
+        bool gameEnd = gameOverInstance.gameEnd;
         if (gameEnd)
         {
             Retry.interactable = true;
@@ -48,8 +48,8 @@ public class butonControllerShape : MonoBehaviour
         // frames.
         if (Input.GetButton("Cancel"))
         {
-            levelLoadShape ll = this.gameObject.GetComponent<levelLoadShape>();
-            ll.returnToMenu();
+            levelLoadShape levelLoadShapeInstance = this.gameObject.GetComponent<levelLoadShape>();
+            levelLoadShapeInstance.returnToMenu();
         }
     }
 

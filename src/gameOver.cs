@@ -45,8 +45,8 @@ public class gameOver : MonoBehaviour
     {
         if (playS == 0)
         {
-            soundController sc = this.gameObject.GetComponent<soundController>();
-            sc.gameOverSound();
+            soundController soundControllerInstance = this.gameObject.GetComponent<soundController>();
+            soundControllerInstance.gameOverSound();
             playS = 1;
         }
     }

@@ -60,8 +60,8 @@ public class gameOverShape : MonoBehaviour
         // play chime
         if (playS == 0)
         {
-            soundControllerShape sc = this.gameObject.GetComponent<soundControllerShape>();
-            sc.gameOverSound();
+            soundControllerShape soundControllerInstance = this.gameObject.GetComponent<soundControllerShape>();
+            soundControllerInstance.gameOverSound();
             playS = 1;
         }
     }

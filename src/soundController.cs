@@ -20,12 +20,12 @@ public class soundController : MonoBehaviour
 		{
 			score = GetComponent<hexRenderer>().score;
 			
-			gameOver gC = GetComponent<gameOver>();
-			bool gE = gC.gameEnd;
+			gameOver gameOverInstance = GetComponent<gameOver>();
+			bool gameEnd = gameOverInstance.gameEnd;
 
 			// The clip is chosen by move count, so sfxArray needs at least maxScore entries; after
 			// the game ends no move sound plays.
-			if(score < maxScore && !gE)
+			if(score < maxScore && !gameEnd)
 			{
 				AudioSource.PlayClipAtPoint(sfxArray[score], new Vector3(0,0,1));
 			}

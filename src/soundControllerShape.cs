@@ -20,12 +20,12 @@ public class soundControllerShape : MonoBehaviour
 		{
 			score = GetComponent<hexRendererShape>().score;
 			
-			gameOverShape gC = GetComponent<gameOverShape>();
-			bool gE = gC.gameEnd;
+			gameOverShape gameOverInstance = GetComponent<gameOverShape>();
+			bool gameEnd = gameOverInstance.gameEnd;
 
 			// The clip is chosen by move count, so sfxArray needs at least maxScore entries; after
 			// the game ends no move sound plays.
-			if(score < maxScore && !gE)
+			if(score < maxScore && !gameEnd)
 			{
 				AudioSource.PlayClipAtPoint(sfxArray[score], new Vector3(0,0,1));
 			}
