@@ -15,9 +15,9 @@ public class admobController : MonoBehaviour
 	
 	private void RequestInterstitial()
 	{
-		string iAU = "YOUR_INTERSTITIAL_AD_UNIT_ID";
+		string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
 
-		interstitial = new GoogleMobileAds.Api.InterstitialAd(iAU);
+		interstitial = new GoogleMobileAds.Api.InterstitialAd(adUnitId);
 
 		GoogleMobileAds.Api.AdRequest request = new GoogleMobileAds.Api.AdRequest.Builder().SetGender(GoogleMobileAds.Api.Gender.Unknown).Build();
 		
