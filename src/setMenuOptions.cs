@@ -96,8 +96,8 @@ public class setMenuOptions : MonoBehaviour {
 		GameObject tempChallenge = GameObject.Find ("challengeButton");
 		tempChallenge.GetComponent<SpriteRenderer>().sprite = challengeButton[colorScheme];
 		
-		GameObject tempBack = GameObject.Find ("back1Button");
-		tempBack.GetComponent<SpriteRenderer>().sprite = back1Button[colorScheme];
+		GameObject tempBack1 = GameObject.Find ("back1Button");
+		tempBack1.GetComponent<SpriteRenderer>().sprite = back1Button[colorScheme];
 		
 		GameObject temphex = GameObject.Find ("hexagonButton");
 		temphex.GetComponent<SpriteRenderer>().sprite = hexagonButton[colorScheme];
@@ -108,10 +108,8 @@ public class setMenuOptions : MonoBehaviour {
 		GameObject tempInsect = GameObject.Find ("insectButton");
 		tempInsect.GetComponent<SpriteRenderer>().sprite = insectButton[colorScheme];
 		
-		// The tempBack variable names don't match their objects; the string passed to Find is what
-		// counts.
-		GameObject tempBack2 = GameObject.Find ("back3Button");
-		tempBack2.GetComponent<SpriteRenderer>().sprite = back3Button[colorScheme];
+		GameObject tempBack3 = GameObject.Find ("back3Button");
+		tempBack3.GetComponent<SpriteRenderer>().sprite = back3Button[colorScheme];
 		
 		GameObject temp8G = GameObject.Find ("8GreenButton");
 		temp8G.GetComponent<SpriteRenderer>().sprite = Green8Button[colorScheme];
@@ -122,8 +120,8 @@ public class setMenuOptions : MonoBehaviour {
 		GameObject temp16G = GameObject.Find ("16GreenButton");
 		temp16G.GetComponent<SpriteRenderer>().sprite = Green16Button[colorScheme];
 		
-		GameObject tempBack3 = GameObject.Find ("back2Button");
-		tempBack3.GetComponent<SpriteRenderer>().sprite = back2Button[colorScheme];
+		GameObject tempBack2 = GameObject.Find ("back2Button");
+		tempBack2.GetComponent<SpriteRenderer>().sprite = back2Button[colorScheme];
 		
 		GameObject temp8R = GameObject.Find ("8RedButton");
 		temp8R.GetComponent<SpriteRenderer>().sprite = Red8Button[colorScheme];
