@@ -244,27 +244,27 @@ public class hexRendererTutorial : MonoBehaviour {
 	private void ScorePoints(){
 		int x = 0;
 		int y = 0;
-		int z = 0;
+		int currentSelection = 0;
 		
 		for(y = 0; y < yLimit; y++){
 			for(x = 0; x < xLimit; x++){
 				if(hexArray[x, y].GetComponent<ColorSetter>().isSelected == true){
-					z++;
+					currentSelection++;
 				}
 			}
 			x = 0;
 		}
 		
 		// Score rises by one per move that grew the selection, not per hex gained.
-		if(z > lastSelection){
+		if(currentSelection > lastSelection){
 			score++;
 			
 		}
 		
-		lastSelection = z;
+		lastSelection = currentSelection;
 		
 		// On a 12x12 board with 6 null hexes, the game ends once 138 hexes are selected.
-		if(z == (xLimit * yLimit) - nullHex){
+		if(currentSelection == (xLimit * yLimit) - nullHex){
 			Camera.main.GetComponent<cameraAnimator>().targetX = 7;
 			soundControllerTutorial sound = gameObject.GetComponent<soundControllerTutorial>();
 			sound.finished = true;
