@@ -114,25 +114,25 @@ public class hexRendererShape : MonoBehaviour {
         hexArray = new GameObject[xLimit, yLimit];
 
         //These two lines are used to keep up with placement
-        int novar = 0, v = 0;
+        int column = 0, row = 0;
         // Tiles are laid from startPosition to the right and downward. Index [x, y] grows with
         // screen x and goes down the screen as y grows.
         xRender = startPosition.x;
         yRender = startPosition.y;
 
         //Nested for loop that is used to create the hexagons
-        for (v = 0; v < yLimit; v++)
+        for (row = 0; row < yLimit; row++)
         {
 
             // Stores tiles as hexArray[column, row]. All later code uses this order.
-            for (novar = 0; novar < xLimit; novar++)
+            for (column = 0; column < xLimit; column++)
             {
                 //When swt's value is 0 the hexagon will be spawned slightly lower than the last hexagon
                 if (swt == 0)
                 {
                     // Even column: the next tile is placed 0.22 lower. With defaults, tile 0 is at
                     // (-2, 2) and tile 1 at (-1.636, 1.78).
-                    hexArray[novar, v] = (GameObject)Instantiate(HEX, new Vector2(xRender, yRender), this.transform.rotation);
+                    hexArray[column, row] = (GameObject)Instantiate(HEX, new Vector2(xRender, yRender), this.transform.rotation);
                     
                     //Increment Both numbers for the offset to make columns possible
                     xRender += xDistance;
@@ -147,7 +147,7 @@ public class hexRendererShape : MonoBehaviour {
                 else
                 {
                     // Odd column: the next tile goes back up by 0.22.
-                    hexArray[novar, v] = (GameObject)Instantiate(HEX, new Vector2(xRender, yRender), this.transform.rotation);
+                    hexArray[column, row] = (GameObject)Instantiate(HEX, new Vector2(xRender, yRender), this.transform.rotation);
                     
                     //Increment Both numbers for the offset to make columns possible
                     xRender += xDistance;
@@ -162,11 +162,11 @@ public class hexRendererShape : MonoBehaviour {
 
                 //initializes the selectedColor to the ColorSetter
                 //deteremines the color when two of the same colors are selected
-                hexArray[novar, v].GetComponent<ColorSetter>().selectedColor = Random.Range(1, hexArray[novar, v].GetComponent<ColorSetter>().hexColors.Length - 1);
+                hexArray[column, row].GetComponent<ColorSetter>().selectedColor = Random.Range(1, hexArray[column, row].GetComponent<ColorSetter>().hexColors.Length - 1);
                 
 
                 //Sets the scale that is used to stretch or squeeze the hexagon
-                hexArray[novar,v].transform.localScale = hexScale;
+                hexArray[column,row].transform.localScale = hexScale;
                 
 
             }
@@ -176,7 +176,7 @@ public class hexRendererShape : MonoBehaviour {
             // The row offset is applied after the zig-zag. It only lines up exactly when xLimit is
             // even.
             yRender = yRender-verticalDistance;
-            novar = 0;
+            column = 0;
 
         }
 
@@ -440,25 +440,25 @@ public class hexRendererShape : MonoBehaviour {
     public void CheckForColor (int sentColor)
     {
         // reps counts the selected tiles recoloured but is not read afterwards.
-        int novar = 0, velocity = 0, reps = 0;
+        int column = 0, row = 0, reps = 0;
         //Goes through the array to see if the tile that was selected is in the array
-        for (velocity=0; velocity < yLimit; velocity++)
+        for (row=0; row < yLimit; row++)
         {
-            for (novar = 0; novar < xLimit; novar++)
+            for (column = 0; column < xLimit; column++)
             {
                // Recolours the whole selected region to the chosen colour first. The growth passes
                // below only add tiles whose colour equals sentColor, so matching neighbours join
                // the region.
-               if (hexArray [novar,velocity].GetComponent<ColorSetter> ().isSelected == true)
+               if (hexArray [column,row].GetComponent<ColorSetter> ().isSelected == true)
                {
-                   hexArray [novar, velocity].GetComponent<ColorSetter> ().selectedColor = sentColor;
+                   hexArray [column, row].GetComponent<ColorSetter> ().selectedColor = sentColor;
                    reps+=1;
  
                }
                 
                 
             }
-            novar = 0;
+            column = 0;
             
         }
 
@@ -487,53 +487,52 @@ public class hexRendererShape : MonoBehaviour {
 
         // One breadth step of the flood. Every selected tile marks its six neighbours that already
         // have sentColor.
-        int novar = 0;
-        int velocity;
+        int column = 0;
+        int row;
 
-        for (velocity = 0; velocity < yLimit; velocity++)
+        for (row = 0; row < yLimit; row++)
         {
-            for (novar = 0; novar < xLimit; novar++)
+            for (column = 0; column < xLimit; column++)
             {
-                if (hexArray[novar, velocity].GetComponent<ColorSetter>().isSelected == true)
+                if (hexArray[column, row].GetComponent<ColorSetter>().isSelected == true)
                 {
                     #region IsEven
 
                     // Even columns sit higher than odd ones. Their side neighbours are in rows
-                    // velocity-1 and velocity, and the vertical ones are velocity-1 and
-                    // velocity+1.
-                    if (novar % 2 == 0)
+                    // row-1 and row, and the vertical ones are row-1 and row+1.
+                    if (column % 2 == 0)
                     {
 
                         
                     
                     //Line of code below is to see if it's even, if it is even then the square below the current square will be chosen.
-                    variableX = novar;
+                    variableX = column;
                     // Same column, row above.
-                    variableY = velocity-1;
+                    variableY = row-1;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
 
                     //Otherwise always move right and up
-                    variableX = novar + 1;
+                    variableX = column + 1;
                     // Right column, row above.
-                    variableY = velocity - 1;
+                    variableY = row - 1;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
 
                     //Otherwise always move right and up
-                    variableX = novar + 1;
+                    variableX = column + 1;
                     // Right column, same row.
-                    variableY = velocity;
+                    variableY = row;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
 
                     //down
-                    variableX = novar;
+                    variableX = column;
                     // Same column, row below.
-                    variableY = velocity + 1;
+                    variableY = row + 1;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
@@ -543,17 +542,17 @@ public class hexRendererShape : MonoBehaviour {
 
 
                     //Always move up and left
-                    variableX = novar - 1;
+                    variableX = column - 1;
                     // Left column, same row.
-                    variableY = velocity;
+                    variableY = row;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
 
                     //Always move up and left
-                    variableX = novar - 1;
+                    variableX = column - 1;
                     // Left column, row above.
-                    variableY = velocity - 1;
+                    variableY = row - 1;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
@@ -565,27 +564,26 @@ public class hexRendererShape : MonoBehaviour {
 
                     #endregion
                     #region IsOdd
-                    // Odd columns sit lower. Their side neighbours are in rows velocity and
-                    // velocity+1. Example: tile (3,4) links to (2,4), (2,5), (4,4), (4,5), (3,3)
-                    // and (3,5).
-                    if (novar % 2 != 0)
+                    // Odd columns sit lower. Their side neighbours are in rows row and row+1.
+                    // Example: tile (3,4) links to (2,4), (2,5), (4,4), (4,5), (3,3) and (3,5).
+                    if (column % 2 != 0)
                     {
 
                     
                     //If odd below allows odd tiles to reach forward to two places instead of one
                     //Line of code below is to see if it's odd, if it is odd then the square below the current,
                     //and the two after it will be selected highlight.
-                    variableX = novar;
+                    variableX = column;
                     // Same column, row above.
-                    variableY = velocity - 1;
+                    variableY = row - 1;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
 
                     //Otherwise always move right and up
-                    variableX = novar + 1;
+                    variableX = column + 1;
                     // Right column, same row.
-                    variableY = velocity;
+                    variableY = row;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
@@ -593,36 +591,36 @@ public class hexRendererShape : MonoBehaviour {
 
 
                     //otherwise always move right and down
-                    variableX = novar + 1;
+                    variableX = column + 1;
                     // Right column, row below.
-                    variableY = velocity + 1;
+                    variableY = row + 1;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
 
 
                     //Moves down
-                    variableX = novar;
+                    variableX = column;
                     // Same column, row below.
-                    variableY = velocity+1;
+                    variableY = row+1;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
 
 
                     //Always move left and down
-                    variableX = novar -1;
+                    variableX = column -1;
                     // Left column, row below.
-                    variableY = velocity+1;
+                    variableY = row+1;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
 
 
                     //Always move left and up
-                    variableX = novar - 1;
+                    variableX = column - 1;
                     // Left column, same row.
-                    variableY = velocity;
+                    variableY = row;
 
                     //Used to check the ecuations and see if the neighbor is within bounds
                     CheckVariable(variableX, variableY, sentColor);
@@ -634,7 +632,7 @@ public class hexRendererShape : MonoBehaviour {
                 
             }
 
-            novar = 0;
+            column = 0;
         }
     }
 
@@ -655,21 +653,21 @@ public class hexRendererShape : MonoBehaviour {
     void ScorePoints()
     {
         // Counts the whole selected region after the move, not just the tiles gained.
-        int novar = 0, velocity = 0, tilesSelected = 0;
+        int column = 0, row = 0, tilesSelected = 0;
 
-        for (velocity = 0; velocity < yLimit; velocity++)
+        for (row = 0; row < yLimit; row++)
         {
 
-            for (novar = 0; novar < xLimit; novar++)
+            for (column = 0; column < xLimit; column++)
             {
-                if (hexArray[novar, velocity].GetComponent<ColorSetter>().isSelected == true)
+                if (hexArray[column, row].GetComponent<ColorSetter>().isSelected == true)
                 {
                     tilesSelected++;
                 }
 
             }
 
-            novar = 0;
+            column = 0;
         }
 
         //If the number of objects selected is greater than the last score and the score is not greater than maximum score it will give a point
@@ -700,8 +698,8 @@ public class hexRendererShape : MonoBehaviour {
             {
                 // gameOverShape is expected on this same GameObject. The flag is only ever set to
                 // true here.
-                gameOverShape gos = gameObject.GetComponent<gameOverShape>();
-                gos.gameWon = true;
+                gameOverShape gameOverInstance = gameObject.GetComponent<gameOverShape>();
+                gameOverInstance.gameWon = true;
             }
         }
         else if (xshapeMode)
@@ -709,8 +707,8 @@ public class hexRendererShape : MonoBehaviour {
             // 99 playable tiles for the X layout on a 16 by 16 grid.
             if (tilesSelected == 99)
             {
-                gameOverShape gos = gameObject.GetComponent<gameOverShape>();
-                gos.gameWon = true;
+                gameOverShape gameOverInstance = gameObject.GetComponent<gameOverShape>();
+                gameOverInstance.gameWon = true;
             }
         }
         else if (insectMode)
@@ -718,14 +716,14 @@ public class hexRendererShape : MonoBehaviour {
             // 94 playable tiles for the insect layout on a 14 by 14 grid.
             if (tilesSelected == 94)
             {
-                gameOverShape gos = gameObject.GetComponent<gameOverShape>();
-                gos.gameWon = true;
+                gameOverShape gameOverInstance = gameObject.GetComponent<gameOverShape>();
+                gameOverInstance.gameWon = true;
             }
         }
         else if (tilesSelected == xLimit * yLimit)
         {
-            gameOverShape gos = gameObject.GetComponent<gameOverShape>();
-            gos.gameWon = true;
+            gameOverShape gameOverInstance = gameObject.GetComponent<gameOverShape>();
+            gameOverInstance.gameWon = true;
         }
 
         #endregion
@@ -739,23 +737,23 @@ public class hexRendererShape : MonoBehaviour {
 
         // Reuses the tiles created in Start, so hexArray must already be filled. Calling this
         // before Start throws.
-        int novar = 0;
+        int column = 0;
 
-        for (int v = 0; v < yLimit; v++)
+        for (int row = 0; row < yLimit; row++)
         {
 
-            for (novar = 0; novar < xLimit; novar++)
+            for (column = 0; column < xLimit; column++)
             {
                 //Sets the color to random and the isSelected
-                hexArray[novar, v].GetComponent<ColorSetter>().selectedColor = Random.Range(1, hexArray[novar, v].GetComponent<ColorSetter>().hexColors.Length-1);
+                hexArray[column, row].GetComponent<ColorSetter>().selectedColor = Random.Range(1, hexArray[column, row].GetComponent<ColorSetter>().hexColors.Length-1);
 
                 // Clears the region before the start tile is set again, so nothing from the last
                 // game stays selected.
-                hexArray[novar, v].GetComponent<ColorSetter>().isSelected = false;
+                hexArray[column, row].GetComponent<ColorSetter>().isSelected = false;
 
             }
 
-            novar = 0;
+            column = 0;
 
         }
 
